@@ -51,17 +51,16 @@ public class SelectLanguageControlTests : IDisposable {
     
     [Fact]
     public void TextsFollowTheUILanguage() {
-        Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+        AssertTexts("de-DE", "Wählen Sie Ihre bevorzugte Sprache", "(Standardsprache des Systems verwenden)");
+        AssertTexts("en-GB", "Select your preferred language", "(Use system default language)");
+    }
+    
+    static void AssertTexts(string uiCulture, string label, string defaultEntry) {
+        Thread.CurrentThread.CurrentUICulture = new CultureInfo(uiCulture);
         using ( var control = new SelectLanguageControl() ) {
             control.SupportedCultures = new CultureInfo[] { null };
-            Assert.Equal("Wählen Sie Ihre bevorzugte Sprache", Child<Label>(control, "PreferredLanguageLabel").Text);
-            Assert.Equal("(Standardsprache des Systems verwenden)", Child<ListBox>(control, "LanguagesListBox").Items[0].ToString());
-        }
-        Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
-        using ( var control = new SelectLanguageControl() ) {
-            control.SupportedCultures = new CultureInfo[] { null };
-            Assert.Equal("Select your preferred language", Child<Label>(control, "PreferredLanguageLabel").Text);
-            Assert.Equal("(Use system default language)", Child<ListBox>(control, "LanguagesListBox").Items[0].ToString());
+            Assert.Equal(label, Child<Label>(control, "PreferredLanguageLabel").Text);
+            Assert.Equal(defaultEntry, Child<ListBox>(control, "LanguagesListBox").Items[0].ToString());
         }
     }
     

@@ -68,6 +68,7 @@ namespace RenraDex {
             // Only 0..Length-1 is accepted; -1 is rejected, so this setter cannot clear the
             // selection.
             if ( _SelectedCultureIndex < 0 || _SelectedCultureIndex >= _SupportedCultures.Length ) {
+                _SelectedCultureIndex = LanguagesListBox.SelectedIndex;
                 throw new Exception("Supported culture index is out of range.");
             }
             if ( LanguagesListBox.SelectedIndex != _SelectedCultureIndex ) {
@@ -84,6 +85,7 @@ namespace RenraDex {
             // BeginUpdate stops the list box redrawing after every added item.
             LanguagesListBox.BeginUpdate();
             LanguagesListBox.Items.Clear();
+            _SelectedCultureIndex = -1;
             for ( int k = 0 ; k < _SupportedCultures.Length ; k++ ) {
                 LanguagesListBox.Items.Add(new CustomCulture(_SupportedCultures[k]));
             }

@@ -30,15 +30,15 @@ namespace Serial
         protected bool SetAndRaisePropertyChanged<T>(ref T oldValue, T value, string propertyName)
         {
             // Here result is true when the values are equal. A null new value skips the IEquatable
-            // check and is compared by reference, so null to null raises nothing.
+            // check, so null to null raises nothing.
             bool result;
             //这里进行泛型类型断言
             //如果,类型基类实现IEquatable<T>接口，使用其Equals方法进行比较
             //     +该接口已经支持泛型类型，所以效率很高
             if (value is IEquatable<T>)
                 result = (value as IEquatable<T>).Equals(oldValue);
-            //如果T是Enum类型,则使用Object.Equals方法比较
-            else if (typeof(T).IsSubclassOf(typeof(Enum)))
+            //如果T是值类型(如Enum或可空类型),则使用Object.Equals方法比较
+            else if (typeof(T).IsValueType)
                 result = Object.Equals(value, oldValue);
             else
                 result = ((object)value == (object)oldValue);

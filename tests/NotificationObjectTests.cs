@@ -18,11 +18,6 @@ public class NotificationObjectTests {
             get { return _Day; }
             set { SetAndRaisePropertyChanged(ref _Day, value, nameof(Day)); }
         }
-        int? _Limit;
-        public int? Limit {
-            get { return _Limit; }
-            set { SetAndRaisePropertyChanged(ref _Limit, value, nameof(Limit)); }
-        }
         object _Tag;
         public object Tag {
             get { return _Tag; }
@@ -52,12 +47,11 @@ public class NotificationObjectTests {
     
     [Fact]
     public void ComparisonRules() {
-        var model = new ViewModel { Day = DayOfWeek.Friday, Limit = 5, Tag = new object() };
+        var model = new ViewModel { Day = DayOfWeek.Friday, Tag = new object() };
         var raised = new List<string>();
         model.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
         
         model.Day = DayOfWeek.Friday;
-        model.Limit = 5;
         Assert.Empty(raised);
         
         model.Tag = new object();

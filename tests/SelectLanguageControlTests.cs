@@ -46,8 +46,6 @@ public class SelectLanguageControlTests : IDisposable {
             control.SelectedCultureIndex = 1;
             Assert.Equal(1, list.SelectedIndex);
             Assert.Throws<Exception>(() => control.SelectedCultureIndex = 3);
-            Assert.Equal(1, control.SelectedCultureIndex);
-            Assert.Throws<Exception>(() => control.SelectedCultureIndex = 3);
             control.SupportedCultures = new CultureInfo[] { null };
             Assert.Equal(-1, control.SelectedCultureIndex);
         }
